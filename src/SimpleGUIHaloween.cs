@@ -65,7 +65,7 @@ public class SimpleGUIHaloween : MonoBehaviour {
 			} else if(!IsPause) {
 				Time.timeScale =1;
 				
-				if(PlayerPrefs.GetString("SoundOn")=="True"){
+				if(PlayerPrefs.GetString("SoundOn")!="False"){
 					AudioListener.volume=1;
 				}
 				
@@ -110,7 +110,7 @@ public class SimpleGUIHaloween : MonoBehaviour {
 						IsPause = false;
 						
 						
-						if(PlayerPrefs.GetString("SoundOn")=="True"){
+						if(PlayerPrefs.GetString("SoundOn")!="False"){
 							AudioListener.volume=1;
 						}
 						if(PlayerPrefs.GetString("SoundOn")=="False"){
@@ -127,7 +127,7 @@ public class SimpleGUIHaloween : MonoBehaviour {
 						AdsManager.SharedObject().HideBanner();
 						show=true;
 						Time.timeScale = 1;
-						if(PlayerPrefs.GetString("SoundOn")=="True"){
+						if(PlayerPrefs.GetString("SoundOn")!="False"){
 							AudioListener.volume=1;
 						}
 						if(PlayerPrefs.GetString("SoundOn")=="False"){
@@ -144,7 +144,7 @@ public class SimpleGUIHaloween : MonoBehaviour {
 						IsPause = false;
 						
 						Time.timeScale = 1;
-						if(PlayerPrefs.GetString("SoundOn")=="True"){
+						if(PlayerPrefs.GetString("SoundOn")!="False"){
 							AudioListener.volume=1;
 						}
 						if(PlayerPrefs.GetString("SoundOn")=="False"){

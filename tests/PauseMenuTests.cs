@@ -45,7 +45,7 @@ public class PauseMenuTests {
 	
 	[Fact]
 	public void EscapePausesWithAdsOnceAndResumes(){
-		SimpleGUIHaloween level=Start("True");
+		SimpleGUIHaloween level=Start("");
 		Example.Frame(level, "esc");
 		Example.Frame(level, "");
 		Assert.True(SimpleGUIHaloween.IsPause);
@@ -74,17 +74,18 @@ public class PauseMenuTests {
 	[Fact]
 	public void ResumeButtonUnpauses(){
 		Click("False", "click 680 330", 0);
+		Click("", "click 680 330", 1);
 	}
 	
 	[Fact]
 	public void RestartButtonReloadsLevel(){
-		Click("True", "click 280 330", 1);
+		Click("", "click 280 330", 1);
 		Assert.Contains("activity indicator Large\nload level Haloween\n", output.ToString());
 	}
 	
 	[Fact]
 	public void MenuButtonLoadsLevelZero(){
-		Click("False", "click 480 330", 0);
+		Click("", "click 480 330", 1);
 		Assert.Contains("activity indicator Large\nload level 0\n", output.ToString());
 	}
 	
